@@ -26,7 +26,6 @@ static XErrorHandler begin(void)
 /* waits for the server to do the run; true when it did so with no error */
 static int end(XErrorHandler old)
 {
-    if (!dpy) return 0;
     XSync(dpy, False);
     XSetErrorHandler(old);
     return !failed;
