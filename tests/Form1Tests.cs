@@ -318,6 +318,23 @@ namespace windowLauncher.Tests
         }
 
         [Test]
+        public void FullscreenIsSeenOnlyWhenTheWindowFillsItsMonitor()
+        {
+            Rectangle secondary = Screen.AllScreens[1].Bounds;
+            MethodInfo fullscreen = typeof(Form1).GetMethod("fullscreen", BindingFlags.NonPublic | BindingFlags.Instance);
+            using (Form window = new Form { FormBorderStyle = FormBorderStyle.None, StartPosition = FormStartPosition.Manual })
+            {
+                window.Bounds = new Rectangle(secondary.X + secondary.Width / 2, secondary.Y + secondary.Height / 2, secondary.Width / 2, secondary.Height / 2);
+                window.Show();
+                Application.DoEvents();
+                Assert.AreEqual(false, fullscreen.Invoke(form, new object[] { window.Handle, secondary }));
+                window.Bounds = secondary;
+                Application.DoEvents();
+                Assert.AreEqual(true, fullscreen.Invoke(form, new object[] { window.Handle, secondary }));
+            }
+        }
+
+        [Test]
         public void AProgramThatCannotStartCancelsTheLaunch()
         {
             PrimaryApp("/no/such/program");

@@ -19,8 +19,17 @@ namespace windowLauncher
         public static extern bool CloseWindow(IntPtr hWnd);
         [DllImport("user32.dll")]
         public static extern bool ShowWindow(IntPtr hWnd, int nCmdShow);
-        [DllImport("user32.dll")]
-        public static extern bool GetWindowRect(IntPtr hWnd, out Rectangle lpRect);
+        [StructLayout(LayoutKind.Sequential)]
+        struct RECT { public int Left, Top, Right, Bottom; }
+        [DllImport("user32.dll", EntryPoint = "GetWindowRect")]
+        static extern bool GetWindowRECT(IntPtr hWnd, out RECT lpRect);
+        public static bool GetWindowRect(IntPtr hWnd, out Rectangle lpRect)
+        {
+            RECT r;
+            bool res = GetWindowRECT(hWnd, out r);
+            lpRect = Rectangle.FromLTRB(r.Left, r.Top, r.Right, r.Bottom);
+            return res;
+        }
         [DllImport("user32.dll")]
         public static extern IntPtr SendMessage(IntPtr hWnd, uint Msg, IntPtr wParam, IntPtr lParam);
     }
