@@ -159,7 +159,7 @@ namespace windowLauncher
             this.checkBoxWinStartup.TabIndex = 2;
             this.checkBoxWinStartup.Text = "Launch application on Windows startup";
             this.checkBoxWinStartup.UseVisualStyleBackColor = true;
-            this.checkBoxWinStartup.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
+            this.checkBoxWinStartup.CheckedChanged += new System.EventHandler(this.checkBoxWinStartup_CheckedChanged);
             // 
             // tabPage2
             // 

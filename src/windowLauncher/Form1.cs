@@ -961,7 +961,7 @@ namespace windowLauncher
                 timerHandleFinder.Enabled = true;
             }
         }
-        private void checkBox1_CheckedChanged(object sender, EventArgs e)
+        private void checkBoxWinStartup_CheckedChanged(object sender, EventArgs e)
         {
             try
             {
