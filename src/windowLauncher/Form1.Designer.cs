@@ -87,10 +87,10 @@ namespace windowLauncher
             this.statusStrip1 = new System.Windows.Forms.StatusStrip();
             this.toolStripStatusLabel1 = new System.Windows.Forms.ToolStripStatusLabel();
             this.sysTrayMenu = new System.Windows.Forms.ContextMenu();
-            this.restore = ((System.Windows.Forms.MenuItem)(new System.Windows.Forms.MenuItem()));
-            this.launch = ((System.Windows.Forms.MenuItem)(new System.Windows.Forms.MenuItem()));
-            this.menuItem3 = ((System.Windows.Forms.MenuItem)(new System.Windows.Forms.MenuItem()));
-            this.exitApp = ((System.Windows.Forms.MenuItem)(new System.Windows.Forms.MenuItem()));
+            this.restore = new System.Windows.Forms.MenuItem();
+            this.launch = new System.Windows.Forms.MenuItem();
+            this.menuItem3 = new System.Windows.Forms.MenuItem();
+            this.exitApp = new System.Windows.Forms.MenuItem();
             this.tabPage2.SuspendLayout();
             this.tabPage1.SuspendLayout();
             this.groupBox2.SuspendLayout();
