@@ -45,8 +45,7 @@ namespace windowLauncher
         }
         private void setupTrayIcon()
         {
-            Icon i = Resource1.iac;
-            appIcon.Icon = i;
+            appIcon.Icon = Resource1.iac;
             appIcon.Text = "Window Launcher";
             appIcon.MouseMove += new System.Windows.Forms.MouseEventHandler(appIcon_MouseMove);
             appIcon.Visible = true;
@@ -439,9 +438,7 @@ namespace windowLauncher
         }
         private void getMonitors()
         {
-            Screen[]screens;
-            screens = Screen.AllScreens;
-            foreach (var screen in screens)
+            foreach (var screen in Screen.AllScreens)
             {
                 if (screen.Primary && !monpFound)
                 {
