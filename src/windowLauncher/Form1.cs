@@ -754,8 +754,8 @@ namespace windowLauncher
         public void SendKey(IntPtr key, IntPtr hWnd)
         {
             win32.SetForegroundWindow(hWnd);
-            win32.SendMessage(hWnd, win32.WM_KEYDOWN, key, (IntPtr)0);
-            win32.SendMessage(hWnd, win32.WM_KEYUP, key, (IntPtr)0);
+            win32.SendMessage(hWnd, win32.WM_KEYDOWN, key, IntPtr.Zero);
+            win32.SendMessage(hWnd, win32.WM_KEYUP, key, IntPtr.Zero);
         }
         private void checkBoxLaunch_CheckedChanged(object sender, EventArgs e)
         {
@@ -891,7 +891,7 @@ namespace windowLauncher
                 {
                     if (!iewin1.HasExited)
                     {
-                        if ((int)iewin1.MainWindowHandle != 0)
+                        if (iewin1.MainWindowHandle != IntPtr.Zero)
                         {
                             handle1found = true;
                         }
@@ -915,7 +915,7 @@ namespace windowLauncher
                 {
                     if (!iewin2.HasExited)
                     {
-                        if ((int)iewin2.MainWindowHandle != 0)
+                        if (iewin2.MainWindowHandle != IntPtr.Zero)
                         {
                             handle2found = true;
                         }
