@@ -964,7 +964,7 @@ namespace windowLauncher
             {
                 if (checkBoxWinStartup.Checked)
                 {
-                    rkApp.SetValue("windowLauncher", Application.ExecutablePath.ToString());
+                    rkApp.SetValue("windowLauncher", Application.ExecutablePath);
                 }
                 else
                 {
